@@ -170,6 +170,73 @@ namespace SSICONNECTLib
     public class SSIConnectClass : _DSSIConnect, SSIConnect, _DSSIConnectEvents_Event
     {
         /// <summary>
+        /// The properties, like the methods below, are read and written on the registered
+        /// component.
+        /// </summary>
+        [DispId(1)]
+        public virtual extern int ComPortNumber
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        [DispId(2)]
+        public virtual extern int BaudRate
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        [DispId(3)]
+        public virtual extern short BeepCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        [DispId(4)]
+        public virtual extern bool SendMacroPDFDataOnAbort
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        [DispId(5)]
+        public virtual extern bool ParameterPersistance
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        [DispId(6)]
+        public virtual extern string ImageFilename
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        [DispId(7)]
+        public virtual extern short LEDCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        /// <summary>
         /// With PreserveSig, the component's raw int result is returned instead of being turned
         /// into an exception, so callers have to check it themselves.
         /// </summary>
@@ -268,5 +335,38 @@ namespace SSICONNECTLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [PreserveSig]
         public virtual extern void AboutBox();
+
+        /// <summary>
+        /// The runtime adds and removes these handlers through _DSSIConnectEvents_EventProvider.
+        /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSSIConnectEvents_ScannerCapabilitiesEventHandler ScannerCapabilities;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSSIConnectEvents_AllParametersAvailableEventHandler AllParametersAvailable;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSSIConnectEvents_EventDataAvailableEventHandler EventDataAvailable;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSSIConnectEvents_ParameterAvailableEventHandler ParameterAvailable;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSSIConnectEvents_DecodeDataAvailableEventHandler DecodeDataAvailable;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSSIConnectEvents_ImageDataAvailableEventHandler ImageDataAvailable;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSSIConnectEvents_VideoFrameAvailableEventHandler VideoFrameAvailable;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSSIConnectEvents_ImageTransferStatusAvailableEventHandler ImageTransferStatusAvailable;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSSIConnectEvents_ScannerStatusAvailableEventHandler ScannerStatusAvailable;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSSIConnectEvents_VersionDataAvailableEventHandler VersionDataAvailable;
     }
 }

@@ -105,6 +105,48 @@ namespace SSICONNECTLib
     public interface _DSSIConnect
     {
         /// <summary>
+        /// Number of the COM port the scanner or imager is connected to
+        /// </summary>
+        [DispId(1)]
+        int ComPortNumber { get; set; }
+        
+        /// <summary>
+        /// Baud rate used on the COM port
+        /// </summary>
+        [DispId(2)]
+        int BaudRate { get; set; }
+        
+        /// <summary>
+        /// Beep code the device sounds when ssiSendBeep is sent
+        /// </summary>
+        [DispId(3)]
+        short BeepCode { get; set; }
+        
+        /// <summary>
+        /// Whether buffered macro PDF data is sent when the macro PDF sequence is aborted
+        /// </summary>
+        [DispId(4)]
+        bool SendMacroPDFDataOnAbort { get; set; }
+        
+        /// <summary>
+        /// Whether changed parameters are kept by the device after power down
+        /// </summary>
+        [DispId(5)]
+        bool ParameterPersistance { get; set; }
+        
+        /// <summary>
+        /// Name of the file an image is saved into
+        /// </summary>
+        [DispId(6)]
+        string ImageFilename { get; set; }
+        
+        /// <summary>
+        /// LED code the device shows when ssiTurnLedOn is sent
+        /// </summary>
+        [DispId(7)]
+        short LEDCode { get; set; }
+        
+        /// <summary>
         /// Sends a command to the scanner or imager
         /// Call SendCommand with the specified command you wish and it will return with a success or an error with details.
         /// The connection must have been already established with the device for this call.
@@ -258,6 +300,46 @@ namespace SSICONNECTLib
         /// </summary>
         [DispId(-552)]
         void AboutBox();
+    }
+
+    /// <summary>
+    ///  Coclass interface for DSSIConnect object: its dispatch interface and its events
+    /// </summary>
+    [ComImport]
+    [Guid("529CEB84-B6C0-11D6-BD0E-00B0D0541EE4")]
+    [CoClass(typeof(SSIConnectClass))]
+    public interface SSIConnect : _DSSIConnect, _DSSIConnectEvents_Event
+    {
+    }
+
+    /// <summary>
+    ///  The events of _DSSIConnectEvents as .NET events. The runtime creates
+    ///  _DSSIConnectEvents_EventProvider to advise a sink for each handler.
+    /// </summary>
+    [ComVisible(false)]
+    [ComEventInterface(typeof(_DSSIConnectEvents), typeof(_DSSIConnectEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _DSSIConnectEvents_Event
+    {
+        event _DSSIConnectEvents_ScannerCapabilitiesEventHandler ScannerCapabilities;
+        
+        event _DSSIConnectEvents_AllParametersAvailableEventHandler AllParametersAvailable;
+        
+        event _DSSIConnectEvents_EventDataAvailableEventHandler EventDataAvailable;
+        
+        event _DSSIConnectEvents_ParameterAvailableEventHandler ParameterAvailable;
+        
+        event _DSSIConnectEvents_DecodeDataAvailableEventHandler DecodeDataAvailable;
+        
+        event _DSSIConnectEvents_ImageDataAvailableEventHandler ImageDataAvailable;
+        
+        event _DSSIConnectEvents_VideoFrameAvailableEventHandler VideoFrameAvailable;
+        
+        event _DSSIConnectEvents_ImageTransferStatusAvailableEventHandler ImageTransferStatusAvailable;
+        
+        event _DSSIConnectEvents_ScannerStatusAvailableEventHandler ScannerStatusAvailable;
+        
+        event _DSSIConnectEvents_VersionDataAvailableEventHandler VersionDataAvailable;
     }
 
     /// <summary>
