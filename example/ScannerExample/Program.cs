@@ -45,14 +45,18 @@ namespace ScannerExample
             {
                 object label = null;
                 short code = 0;
-                control.GetDecodeData(ref label, 0, ref code);
-                Console.WriteLine("Scanned " + label + " (symbology code " + code + ")");
+                if (Succeeded("GetDecodeData", control.GetDecodeData(ref label, 0, ref code)))
+                {
+                    Console.WriteLine("Scanned " + label + " (symbology code " + code + ")");
+                }
             };
             control.VersionDataAvailable += (sender, e) =>
             {
                 object version = null;
-                control.GetVersionData(ref version, 0);
-                Console.WriteLine("Version: " + version);
+                if (Succeeded("GetVersionData", control.GetVersionData(ref version, 0)))
+                {
+                    Console.WriteLine("Version: " + version);
+                }
             };
 
             control.ComPortNumber = 1;
