@@ -441,9 +441,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("SendCommand", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int _retVal = default(int);
-            _retVal = this.ocx.SendCommand(command);
-            return _retVal;
+            return this.ocx.SendCommand(command);
         }
         
         /// <summary>
@@ -456,9 +454,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSSICommandsSupported", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int _retVal = default(int);
-            _retVal = this.ocx.GetSSICommandsSupported(ref sSICommands);
-            return _retVal;
+            return this.ocx.GetSSICommandsSupported(ref sSICommands);
         }
         
         public virtual int GetBaudRateCapabilities(ref object baudRates)
@@ -467,9 +463,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetBaudRateCapabilities", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int _retVal = default(int);
-            _retVal = this.ocx.GetBaudRateCapabilities(ref baudRates);
-            return _retVal;
+            return this.ocx.GetBaudRateCapabilities(ref baudRates);
         }
         
         /// <summary>
@@ -482,9 +476,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetVersionData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int _retVal = default(int);
-            _retVal = this.ocx.GetVersionData(ref version, type);
-            return _retVal;
+            return this.ocx.GetVersionData(ref version, type);
         }
         
         /// <summary>
@@ -497,9 +489,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("ConnectComPort", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int _retVal = default(int);
-            _retVal = this.ocx.ConnectComPort();
-            return _retVal;
+            return this.ocx.ConnectComPort();
         }
         
         public virtual int DisconnectComPort()
@@ -508,9 +498,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("DisconnectComPort", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int _retVal = default(int);
-            _retVal = this.ocx.DisconnectComPort();
-            return _retVal;
+            return this.ocx.DisconnectComPort();
         }
 
         /// <summary>
@@ -523,9 +511,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("RequestParameter", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int _retVal = default(int);
-            _retVal = this.ocx.RequestParameter(parameter);
-            return _retVal;
+            return this.ocx.RequestParameter(parameter);
         }
 
         /// <summary>
@@ -537,9 +523,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetParameter", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool _retVal = default(bool);
-            _retVal = this.ocx.GetParameter(parameter, ref value);
-            return _retVal;
+            return this.ocx.GetParameter(parameter, ref value);
         }
         
         public virtual int ChangeParameter(int parameter, int value)
@@ -548,9 +532,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("ChangeParameter", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int _retVal = default(int);
-            _retVal = this.ocx.ChangeParameter(parameter, value);
-            return _retVal;
+            return this.ocx.ChangeParameter(parameter, value);
         }
         
         /// <summary>
@@ -563,9 +545,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDecodeData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int _retVal = default(int);
-            _retVal = this.ocx.GetDecodeData(ref decodeData, type, ref sSICode);
-            return _retVal;
+            return this.ocx.GetDecodeData(ref decodeData, type, ref sSICode);
         }
         
         /// <summary>
@@ -578,9 +558,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetNextParameter", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _retVal = default(short);
-            _retVal = this.ocx.GetNextParameter(ref parameter, ref value);
-            return _retVal;
+            return this.ocx.GetNextParameter(ref parameter, ref value);
         }
         
         /// <summary>
@@ -593,9 +571,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetParityCheckCapabilities", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool _retVal = default(bool);
-            _retVal = this.ocx.GetParityCheckCapabilities(ref checkParitySupported, ref noParityCheckSupported);
-            return _retVal;
+            return this.ocx.GetParityCheckCapabilities(ref checkParitySupported, ref noParityCheckSupported);
         }
         
         public virtual bool GetParityCapabilities(ref bool oddParitySupported, ref bool evenParitySupported, ref bool noParitySupported)
@@ -604,9 +580,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetParityCapabilities", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool _retVal = default(bool);
-            _retVal = this.ocx.GetParityCapabilities(ref oddParitySupported, ref evenParitySupported, ref noParitySupported);
-            return _retVal;
+            return this.ocx.GetParityCapabilities(ref oddParitySupported, ref evenParitySupported, ref noParitySupported);
         }
 
         public virtual bool GetStopBitsSupported(ref bool oneStopBitSupported, ref bool twoStopBitsSupported)
@@ -615,9 +589,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetStopBitsSupported", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool _retVal = default(bool);
-            _retVal = this.ocx.GetStopBitsSupported(ref oneStopBitSupported, ref twoStopBitsSupported);
-            return _retVal;
+            return this.ocx.GetStopBitsSupported(ref oneStopBitSupported, ref twoStopBitsSupported);
         }
         
         public virtual bool MultiPacketOptionCapabilities(ref bool multiPacketOption1, ref bool multiPacketOption2, ref bool multiPacketOption3)
@@ -626,9 +598,7 @@ namespace AxSSICONNECTLib
             {
                 throw new AxHost.InvalidActiveXStateException("MultiPacketOptionCapabilities", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool _retVal = default(bool);
-            _retVal = this.ocx.MultiPacketOptionCapabilities(ref multiPacketOption1, ref multiPacketOption2, ref multiPacketOption3);
-            return _retVal;
+            return this.ocx.MultiPacketOptionCapabilities(ref multiPacketOption1, ref multiPacketOption2, ref multiPacketOption3);
         }
 
         public virtual void AboutBox()

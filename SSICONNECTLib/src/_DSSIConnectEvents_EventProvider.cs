@@ -27,13 +27,11 @@ namespace SSICONNECTLib
 
 		{
 
-			IConnectionPoint tempConnectionPoint = null;
 			// Must match the component's event interface exactly, or no connection point is found
 			// for it.
 			Guid _DSSIConnectEvents = new Guid("529CEB85-B6C0-11d6-BD0E-00B0D0541EE4");
 
-			m_ConnectionPointContainer.FindConnectionPoint(ref _DSSIConnectEvents, out tempConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint) tempConnectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref _DSSIConnectEvents, out m_ConnectionPoint);
 
 			//initialize event sink list
 			m_aEventSinkHelpers = new ArrayList();
