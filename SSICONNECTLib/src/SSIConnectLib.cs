@@ -45,30 +45,30 @@ namespace SSICONNECTLib
         /// </summary>
         public int m_dwCookie;
 
-        public void ScannerCapabilities(short a)
+        public void ScannerCapabilities(short numCommands)
         {
             // The field is read twice, once for the null check and once for the call. If another
             // thread clears it in between, the call throws NullReferenceException back into the
             // COM caller.
             if (m_ScannerCapabilitiesDelegate != null)
             {
-                m_ScannerCapabilitiesDelegate(a);
+                m_ScannerCapabilitiesDelegate(numCommands);
             }
         }
 
-        public void AllParametersAvailable(short a)
+        public void AllParametersAvailable(short numValues)
         {
             if (m_AllParametersAvailableDelegate != null)
             {
-                m_AllParametersAvailableDelegate(a);
+                m_AllParametersAvailableDelegate(numValues);
             }
         }
 
-        public void EventDataAvailable(short a)
+        public void EventDataAvailable(short eventData)
         {
             if (m_EventDataAvailableDelegate != null)
             {
-                m_EventDataAvailableDelegate(a);
+                m_EventDataAvailableDelegate(eventData);
             }
         }
 
@@ -84,11 +84,11 @@ namespace SSICONNECTLib
             }
         }
 
-        public void DecodeDataAvailable(int a)
+        public void DecodeDataAvailable(int length)
         {
             if (m_DecodeDataAvailableDelegate != null)
             {
-                m_DecodeDataAvailableDelegate(a);
+                m_DecodeDataAvailableDelegate(length);
             }
         }
 
@@ -96,46 +96,46 @@ namespace SSICONNECTLib
         /// The StdPicture is passed on as received, so the handler decides how long it lives and
         /// when it is released.
         /// </summary>
-        public void ImageDataAvailable(StdPicture a)
+        public void ImageDataAvailable(StdPicture image)
         {
             if (m_ImageDataAvailableDelegate != null)
             {
-                m_ImageDataAvailableDelegate(a);
+                m_ImageDataAvailableDelegate(image);
             }
         }
 
-        public void VideoFrameAvailable(StdPicture a)
+        public void VideoFrameAvailable(StdPicture video)
         {
             if (m_VideoFrameAvailableDelegate != null)
             {
-                m_VideoFrameAvailableDelegate(a);
+                m_VideoFrameAvailableDelegate(video);
             }
         }
 
         /// <summary>
         /// Both transfer-status values go to the handler in the order the control supplies them.
         /// </summary>
-        public void ImageTransferStatusAvailable(int a, int b)
+        public void ImageTransferStatusAvailable(int totalFileLength, int currentFileLength)
         {
             if (m_ImageTransferStatusAvailableDelegate != null)
             {
-                m_ImageTransferStatusAvailableDelegate(a, b);
+                m_ImageTransferStatusAvailableDelegate(totalFileLength, currentFileLength);
             }
         }
 
-        public void ScannerStatusAvailable(int a)
+        public void ScannerStatusAvailable(int statusCode)
         {
             if (m_ScannerStatusAvailableDelegate != null)
             {
-                m_ScannerStatusAvailableDelegate(a);
+                m_ScannerStatusAvailableDelegate(statusCode);
             }
         }
 
-        public void VersionDataAvailable(int a)
+        public void VersionDataAvailable(int length)
         {
             if (m_VersionDataAvailableDelegate != null)
             {
-                m_VersionDataAvailableDelegate(a);
+                m_VersionDataAvailableDelegate(length);
             }
         }
 
